@@ -1,4 +1,5 @@
 using Cl.Galdatra.CoreStp.AppCore.Entidades.DTO;
+using DotCMIS;
 using DotCMIS.Client;
 using DotCMIS.Client.Impl;
 using DotCMIS.Data.Impl;

@@ -38,7 +38,7 @@ namespace Cl.Galdatra.CoreStp.Infraestructure.Repository
                 {
                     var idError = new System.Data.Entity.Core.Objects.ObjectParameter("cdg_error", typeof(string));
                     var msgError = new System.Data.Entity.Core.Objects.ObjectParameter("dsc_error", typeof(string));
-                    var response = entities.sp_sel_parametros_comex(Constantes.Producto.Compraventa.ToString(),
+                    var response = entities.sp_sel_parametros_comex(Constantes.Producto.CVD.ToString(),
                         "Proyecto STP", null, null, null, idError, msgError, 1);
                     foreach (sp_sel_parametros_comex_Result item in response)
                     {

@@ -38,7 +38,7 @@ namespace Cl.Galdatra.CoreStp.Infraestructure.Repository
                     var msgError = new System.Data.Entity.Core.Objects.ObjectParameter("dsc_error", typeof(string));
                     // The third filter, "LoginEndPoint", limits the rows to that group, unlike
                     // TablonRepository, which passes null there.
-                    var response = entities.sp_sel_parametros_comex(Constantes.Producto.Compraventa.ToString(),
+                    var response = entities.sp_sel_parametros_comex(Constantes.Producto.CVD.ToString(),
                         "Proyecto STP", "LoginEndPoint", null, null, idError, msgError, 1);
                     foreach (sp_sel_parametros_comex_Result item in response)
                     {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Cl.Galdatra.CoreStp.AppCore.Entidades.Enum.Constantes;
+using static Cl.Galdatra.CoreStp.AppCore.Entidades.Enum.Constantes;
 
 namespace Cl.Galdatra.CoreStp.AppCore.Entidades.DTO
 {

@@ -1,5 +1,5 @@
 using System;
-using Cl.Galdatra.CoreStp.AppCore.Entidades.Enum.Constantes;
+using static Cl.Galdatra.CoreStp.AppCore.Entidades.Enum.Constantes;
 
 namespace Cl.Galdatra.CoreStp.AppCore.Entidades.DTO
 {

@@ -1,4 +1,4 @@
-using Cl.Galdatra.CoreStp.AppCore.Entidades.Enum.Constantes;
+using static Cl.Galdatra.CoreStp.AppCore.Entidades.Enum.Constantes;
 
 namespace Cl.Galdatra.CoreStp.AppCore.Entidades.DTO
 {

@@ -231,6 +231,14 @@ namespace Cl.Galdatra.CoreStp.AppCore.Entidades.Enum
             YTD,
 
             YEX,
+
+            CVI,
+
+            GALDATRA,
+
+            BCI,
+
+            FTC,
         }
 
         public enum TiposHojasContable : int

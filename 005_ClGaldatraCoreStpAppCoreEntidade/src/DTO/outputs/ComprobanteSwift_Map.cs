@@ -1,4 +1,4 @@
-using Cl.Galdatra.CoreStp.AppCore.Entidades.Enum.Constantes;
+using static Cl.Galdatra.CoreStp.AppCore.Entidades.Enum.Constantes;
 using Cl.Galdatra.CoreStp.AppCore.Entidades.Helpers;
 using System;
 
