@@ -17,8 +17,10 @@ if ((${#missing[@]})); then
 fi
 
 sql() { mariadb --socket="$state/mysqld.sock" -uroot "$@"; }
+db_up() { mariadb-admin --socket="$state/mysqld.sock" -uroot ping >/dev/null 2>&1; }
+smtp_up() { (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; }
 
-if ! mariadb-admin --socket="$state/mysqld.sock" -uroot ping >/dev/null 2>&1; then
+if ! db_up; then
   if [[ ! -d $state/mariadb ]]; then
     mariadb-install-db --user="$(id -un)" --datadir="$state/mariadb" --auth-root-authentication-method=socket >/dev/null
   fi
@@ -26,14 +28,13 @@ if ! mariadb-admin --socket="$state/mysqld.sock" -uroot ping >/dev/null 2>&1; th
     --pid-file="$state/mysqld.pid" --bind-address=127.0.0.1 --port=3306 >"$state/mariadb.log" 2>&1 &
 fi
 
-if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then
+if ! smtp_up; then
   nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$state/maildir" \
     >"$state/smtp.log" 2>&1 &
 fi
 
 for i in $(seq 60); do
-  mariadb-admin --socket="$state/mysqld.sock" -uroot ping >/dev/null 2>&1 \
-    && (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null && break
+  db_up && smtp_up && break
   ((i == 60)) && { echo "services: MariaDB or SMTP did not answer; see $state/*.log" >&2; exit 1; }
   sleep 1
 done

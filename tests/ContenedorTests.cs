@@ -9,8 +9,6 @@ using Cl.Galdatra.CoreStp.Dependency;
 using Cl.Galdatra.CoreStp.Infraestructure.Repository;
 using Cl.Galdatra.CoreStp.Infraestructure.Service;
 using LightInject;
-using log4net;
-using log4net.Appender;
 using Xunit;
 
 namespace Cl.Galdatra.CoreStp.Tests
@@ -41,8 +39,7 @@ namespace Cl.Galdatra.CoreStp.Tests
                 var tablon = Assert.IsType<TablonRepository>(container.GetInstance<ITablonRepository>());
 
                 var log = (ILogger)typeof(TablonRepository).GetProperty("Log", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tablon);
-                var memoria = LogManager.GetRepository(typeof(Logger).Assembly).GetAppenders().OfType<MemoryAppender>().Single();
-                memoria.Clear();
+                var memoria = LoggerTests.Memoria();
                 log.Info("tablon cargado");
                 Assert.Equal(typeof(TablonRepository).FullName, memoria.PopAllEvents().Single().LoggerName);
             }

@@ -14,12 +14,16 @@ namespace Cl.Galdatra.CoreStp.Tests
     public class LoggerTests
     {
         private readonly AppCore.Interfaces.Service.ILogger log = new Log4NetLogFactory().GetLogger(typeof(LoggerTests));
-        private readonly MemoryAppender memoria;
+        private readonly MemoryAppender memoria = Memoria();
 
-        public LoggerTests()
+        /// <summary>
+        /// The memory appender of App.config, emptied.
+        /// </summary>
+        internal static MemoryAppender Memoria()
         {
-            memoria = LogManager.GetRepository(typeof(Logger).Assembly).GetAppenders().OfType<MemoryAppender>().Single();
+            var memoria = LogManager.GetRepository(typeof(Logger).Assembly).GetAppenders().OfType<MemoryAppender>().Single();
             memoria.Clear();
+            return memoria;
         }
 
         private static string[] Campos(LoggingEvent entrada)

@@ -191,7 +191,7 @@ namespace DotCMIS.Client.Impl
             foreach (var archivo in Directory.EnumerateFiles(Root, "*" + Propiedades, SearchOption.AllDirectories).OrderBy(a => a, StringComparer.Ordinal))
             {
                 var ruta = "/" + Path.GetRelativePath(Root, archivo.Substring(0, archivo.Length - Propiedades.Length)).Replace('\\', '/');
-                var propiedades = new DocumentObject(this, ruta).Properties;
+                var propiedades = Leer(ruta);
                 if (!propiedades.TryGetValue("cmis:objectTypeId", out var tipo)
                     || !string.Equals(tipo as string, consulta.Groups[1].Value, StringComparison.OrdinalIgnoreCase))
                     continue;
@@ -283,11 +283,6 @@ namespace DotCMIS.Client.Impl
     {
         public DocumentObject(FolderSession session, string path) : base(session, path)
         {
-        }
-
-        internal IDictionary<string, object> Properties
-        {
-            get { return session.Leer(Id); }
         }
     }
 
