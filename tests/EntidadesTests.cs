@@ -69,11 +69,12 @@ namespace Cl.Galdatra.CoreStp.Tests
         }
 
         [Fact]
-        public void Mt942_Serializar_writes_the_tagged_fields_in_Posicion_order()
+        public void Mt942_Serializar_writes_the_tagged_fields_in_Posicion_order_at_their_widths()
         {
-            var dto = new Mt942InfoAdicionalDTO { filler = "Z", branch_number = "000", record_type = "FT1", transfer_amountTipo = 5m, equivalent_amountTipo = 7m };
+            var dto = new Mt942InfoAdicionalDTO { filler = "Z", branch_number = "0", record_type = "FT1", contract_reference = "CALLARIA-123456", transfer_amountTipo = 5m, equivalent_amountTipo = 7m };
 
-            Assert.Equal("FT1000Z", Mt942InfoAdicionalDTO.Serializar(dto));
+            // 72 fields, 1024 characters: short and unset values padded with spaces, long ones cut.
+            Assert.Equal("FT10  CALLARIA-1" + new string(' ', 1007) + "Z", Mt942InfoAdicionalDTO.Serializar(dto));
         }
 
         [Fact]

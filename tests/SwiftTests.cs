@@ -35,6 +35,12 @@ namespace Cl.Galdatra.CoreStp.Tests
 
                 var error = Assert.Throws<CargoAbonoException>(() => servicio.SetSwift(Mensaje("x")));
                 Assert.IsType<FormatException>(error.InnerException);
+
+                var vacio = Mensaje("1");
+                vacio.mensaje = "";
+                var rechazo = Assert.Throws<CargoAbonoException>(() => servicio.SetSwift(vacio));
+                Assert.Equal("Mensaje sin contenido, no se enruta", rechazo.InnerException.Message);
+                Assert.Single(BaseDatos.Ejecutar("SELECT ref_galdatra FROM trans_mensajes_mt"));
             }
         }
 

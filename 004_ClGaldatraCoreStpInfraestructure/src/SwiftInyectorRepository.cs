@@ -30,11 +30,11 @@ namespace Cl.Galdatra.CoreStp.Infraestructure.Repository
                     // is reported as a CargoAbonoException.
                     var response = entity.sp_enrutador_casillla_unidad_de_mt_a_db(insertSwiftDTO.swf_bco, insertSwiftDTO.ref_galdatra, insertSwiftDTO.cobr_mnd, cobrMto, insertSwiftDTO.tipo_msg, insertSwiftDTO.mensaje, int.Parse(insertSwiftDTO.flg_firma_auto), insertSwiftDTO.canal, codError, dscError);
 
-                    // The procedure's return value is only checked here; cdg_error and dsc_error
-                    // are passed but never read afterwards.
+                    // Any count other than the one routed row means the message was not injected;
+                    // dsc_error tells why, and the send is reported as a CargoAbonoException.
                     if (response != 1)
                     {
-                        Console.WriteLine($@"ready");
+                        throw new Exception(dscError.Value?.ToString());
                     }
                 }
             }

@@ -78,9 +78,13 @@ CREATE OR REPLACE PROCEDURE sp_enrutador_casillla_unidad_de_mt_a_db(
     IN tipo_msg VARCHAR(10), IN mensaje TEXT, IN flg_firma_auto INT, IN canal VARCHAR(20),
     OUT cdg_error VARCHAR(10), OUT dsc_error VARCHAR(500))
 BEGIN
-    INSERT INTO trans_mensajes_mt (swf_bco, ref_galdatra, cobr_mnd, cobr_mto, tipo_msg, mensaje, flg_firma_auto, canal)
-    VALUES (swf_bco, ref_galdatra, cobr_mnd, cobr_mto, tipo_msg, mensaje, flg_firma_auto, canal);
-    SET cdg_error = '0', dsc_error = 'Mensaje enrutado';
+    IF COALESCE(mensaje, '') = '' THEN
+        SET cdg_error = '1', dsc_error = 'Mensaje sin contenido, no se enruta';
+    ELSE
+        INSERT INTO trans_mensajes_mt (swf_bco, ref_galdatra, cobr_mnd, cobr_mto, tipo_msg, mensaje, flg_firma_auto, canal)
+        VALUES (swf_bco, ref_galdatra, cobr_mnd, cobr_mto, tipo_msg, mensaje, flg_firma_auto, canal);
+        SET cdg_error = '0', dsc_error = 'Mensaje enrutado';
+    END IF;
 END //
 
 CREATE OR REPLACE PROCEDURE sp_sel_mt103_ack_filenet()

@@ -236,9 +236,9 @@ namespace Cl.Galdatra.CoreStp.AppCore.Entidades.DTO
         public decimal? transfer_amountTipo { get; set; }
 
         /// <summary>
-        /// Builds one record from the fields that carry StpMt942Atributo, joined in ascending
-        /// Posicion order with no separator between them. The untagged decimal? properties above
-        /// are left out.
+        /// Builds one fixed-width record from the fields that carry StpMt942Atributo, each padded
+        /// with spaces or cut to its Largo, joined in ascending Posicion order with no separator
+        /// between them. The untagged decimal? properties above are left out.
         /// </summary>
         public static string Serializar(Mt942InfoAdicionalDTO dto)
         {
@@ -253,12 +253,11 @@ namespace Cl.Galdatra.CoreStp.AppCore.Entidades.DTO
             foreach (var propiedad in listaPropiedadesOrdenadas)
             {
                 // A null property value becomes an empty string in string.Format, so an unset
-                // field adds no characters to the record.
+                // field is all spaces.
                 var valorPropiedad = ObtenerValorPropiedad(dto, propiedad.NombrePropiedad);
-                // The text after the colon is passed to string.Format as a format string. The
-                // output therefore depends on how the value's type handles that format, and
-                // position in the record comes only from the loop order.
-                var aFormatear = string.Format("{0:" + propiedad.Largo.ToString() + "}",valorPropiedad);
+                // Largo is the field's width: the value is left-aligned in it and whatever passes
+                // it is cut, so each field starts where the widths before it end.
+                var aFormatear = string.Format("{0,-" + propiedad.Largo.ToString() + "}",valorPropiedad).Substring(0, propiedad.Largo);
                 sb.Append(aFormatear);
             }
 

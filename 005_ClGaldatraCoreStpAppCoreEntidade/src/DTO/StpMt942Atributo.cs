@@ -13,8 +13,8 @@ namespace Cl.Galdatra.CoreStp.AppCore.Entidades.DTO
         private string valor;
 
         /// <summary>
-        /// posicion sets the field's place in the record. largo is the value handed to
-        /// string.Format in Serializar.
+        /// posicion sets the field's place in the record. largo is the field's width, to which
+        /// Serializar pads or cuts the value.
         /// </summary>
         public StpMt942Atributo(int posicion, int largo)
         {
