@@ -39,10 +39,8 @@ for i in $(seq 60); do
   sleep 1
 done
 
-if [[ -f $here/SqlServer/schema.sql ]]; then
-  sql < "$here/SqlServer/schema.sql"
-  for host in localhost 127.0.0.1; do
-    sql -e "CREATE USER IF NOT EXISTS 'stp'@'$host' IDENTIFIED BY 'stp'; GRANT ALL PRIVILEGES ON stp.* TO 'stp'@'$host';"
-  done
-fi
+sql < "$here/SqlServer/schema.sql"
+for host in localhost 127.0.0.1; do
+  sql -e "CREATE USER IF NOT EXISTS 'stp'@'$host' IDENTIFIED BY 'stp'; GRANT ALL PRIVILEGES ON stp.* TO 'stp'@'$host';"
+done
 echo "services: MariaDB on 127.0.0.1:3306, SMTP on 127.0.0.1:2525 (Maildir $state/maildir)"
