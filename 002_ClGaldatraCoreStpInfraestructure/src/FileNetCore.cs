@@ -35,11 +35,11 @@ namespace Cl.Galdatra.CoreStp.Infraestructure.Service
 			try
 			{
 				ValidateConnection();
-				Cl.Galdatra.CoreStp.AppCore.Entidades.DTO.OPGE document = null;
-				Cl.Galdatra.CoreStp.AppCore.Entidades.DTO.OPEC documentOpec = null;
+				OPGE document = null;
+				OPEC documentOpec = null;
 
 				// Busca documentos por OPEC en primer lugar
-				documentOpec = GetDocument<Cl.Galdatra.CoreStp.AppCore.Entidades.DTO.OPEC>(referenceNumber);
+				documentOpec = GetDocument<OPEC>(referenceNumber);
 
 				if (documentOpec != null)
 				{
@@ -64,7 +64,7 @@ namespace Cl.Galdatra.CoreStp.Infraestructure.Service
 				}
 
 				// Sino encuentra, busca en OPGE
-				document = GetDocument<Cl.Galdatra.CoreStp.AppCore.Entidades.DTO.OPGE>(referenceNumber);
+				document = GetDocument<OPGE>(referenceNumber);
 
 				// OPGE carries the client RUT in rutCliente, so it is used as is without
 				// splitting.
@@ -107,7 +107,7 @@ namespace Cl.Galdatra.CoreStp.Infraestructure.Service
                 ValidateConnection();
 
                 // Guardo en el repositorio FILENET establecido
-                var Repositorio = new CMISService<AppCore.Entidades.DTO.OPGE>(this.session).UploadDocument(fileNetConfigurationModel, folderPath, documentName, base64Content, responseFilenet);
+                var Repositorio = new CMISService<OPGE>(this.session).UploadDocument(fileNetConfigurationModel, folderPath, documentName, base64Content, responseFilenet);
 
                 // Se realizó la ingesta y se rescatan los parámetros para tener el nombre del archivo y el ID del repositorio.
                 string DocumentName = Repositorio["DocumentName"];

@@ -40,7 +40,7 @@ namespace Cl.Galdatra.CoreStp.Infraestructure.Repository
                     parametrosSceDto.CodigoFuncion = "FTC";
                 }
             }
-            catch (System.Exception e)
+            catch (Exception e)
             {
                 // Failures are rethrown as CompraVentaException carrying only the message text, so
                 // the original stack trace is not kept.

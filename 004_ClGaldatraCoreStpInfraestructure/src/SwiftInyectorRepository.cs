@@ -25,7 +25,7 @@ namespace Cl.Galdatra.CoreStp.Infraestructure.Repository
                     // A comma is replaced by a dot and parsed with en-US rules, so "1500,75"
                     // becomes 1500.75; an amount that also contains dot thousand separators, such
                     // as "1.500,75", will not parse.
-                    var cobrMto = Convert.ToDouble(insertSwiftDTO.cobr_mto.Replace(',', '.').ToString(provider), provider);
+                    var cobrMto = Convert.ToDouble(insertSwiftDTO.cobr_mto.Replace(',', '.'), provider);
                     // flg_firma_auto must hold an integer string, or int.Parse throws and the send
                     // is reported as a CargoAbonoException.
                     var response = entity.sp_enrutador_casillla_unidad_de_mt_a_db(insertSwiftDTO.swf_bco, insertSwiftDTO.ref_galdatra, insertSwiftDTO.cobr_mnd, cobrMto, insertSwiftDTO.tipo_msg, insertSwiftDTO.mensaje, int.Parse(insertSwiftDTO.flg_firma_auto), insertSwiftDTO.canal, codError, dscError);

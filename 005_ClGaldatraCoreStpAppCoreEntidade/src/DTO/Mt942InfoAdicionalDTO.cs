@@ -284,27 +284,20 @@ namespace Cl.Galdatra.CoreStp.AppCore.Entidades.DTO
                 // are also picked up.
                 foreach (var atr in pi.GetCustomAttributes(true))
                 {
-                    StpMt942Atributo atributo;
+                    StpMt942Atributo atributo = atr as StpMt942Atributo;
                     // Any attribute that is not StpMt942Atributo is skipped. A property with no
                     // tag never enters the list.
-                    if ((atr as StpMt942Atributo)!=null)
-                    {
-                        atributo = atr as StpMt942Atributo;
-                    }
-                    else
+                    if (atributo == null)
                     {
                         continue;
                     }
 
-                    var nomPropiedad = pi.Name;
-                    var int_largo1 = atributo.Largo;
-                    var int_posicion1 = atributo.Posicion;
                     // One entry is added per StpMt942Atributo found on the property.
                     listaPropiedades.Add(new StpMt942Propiedad()
                     {
-                        Largo = int_largo1,//as this is int we need not convert it into string
-                        Posicion = int_posicion1,
-                        NombrePropiedad = nomPropiedad
+                        Largo = atributo.Largo,//as this is int we need not convert it into string
+                        Posicion = atributo.Posicion,
+                        NombrePropiedad = pi.Name
                     });
                 }
             }
@@ -312,9 +305,7 @@ namespace Cl.Galdatra.CoreStp.AppCore.Entidades.DTO
             // Posicion alone decides field order, whatever order the properties are declared in.
             // OrderBy is stable, so two properties with the same Posicion keep the order returned
             // by GetProperties.
-            var ordenada = listaPropiedades.OrderBy(p => p.Posicion).ToList();
-
-            return  ordenada;
+            return listaPropiedades.OrderBy(p => p.Posicion).ToList();
         }
 
         /// <summary>
